@@ -77,7 +77,7 @@ public class GEOM {
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
     [DllImport("pskernel.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl, EntryPoint = "PK_GEOM_check")]
-	unsafe public static extern ERROR.code_t check( GEOM_t geom, GEOM.check_o_t* options, System.Int32* n_faults, check_fault_t* *faults );
+	unsafe public static extern ERROR.code_t check( GEOM_t geom, GEOM.check_o_t* options, System.Int32* n_faults, PK_DEBUG_.Unsafe.check_fault_t* *faults );
 	[StructLayout(LayoutKind.Sequential)]
 	public struct copy_o_t {
 		public System.Int32 o_t_version;
