@@ -102,6 +102,8 @@ void *pk_alloc(size_t n)
 
 void pk_free(void *p)
 {
+    if (!p)
+        return;
     if (memory_fns.free_fn)
         memory_fns.free_fn(p);
     else

@@ -86,9 +86,9 @@ void watch_exit(const char *fn);
     code_t name params                                                                  \
     {                                                                                   \
         watch_enter(#name);                                                             \
-        code_t result = name##_body args;                                               \
+        code_t pk_code = name##_body args;                                              \
         watch_exit(#name);                                                              \
-        return result;                                                                  \
+        return pk_code;                                                                 \
     }                                                                                   \
     static code_t name##_body params
 

@@ -2,6 +2,7 @@
  * Stand-in for pskernel.dll (see pskernel.h): what the debug watches hold, and the hooks through
  * which the table and the entry points call them.
  */
+#include <stdlib.h>
 #include <string.h>
 #include "pskernel.h"
 
@@ -67,4 +68,56 @@ void watch_enter(const char *fn)
 void watch_exit(const char *fn)
 {
     call_fn(exit_fn, fn, exit_context);
+}
+
+/* ---- PK_DEBUG_SESSION ---- */
+
+static void watch(watch_t *watch, tag_array_t watched, item_cb_t fn)
+{
+    watch->watched.n = 0;
+    for (int i = 0; i < watched.length; i++)
+        list_add(&watch->watched, watched.array[i]);
+    watch->fn = fn;
+}
+
+PK_FN(PK_DEBUG_SESSION_watch_classes, (tag_array_t create_classes, item_cb_t create, tag_array_t destroy_classes, item_cb_t destroy),
+      (create_classes, create, destroy_classes, destroy))
+{
+    watch(&class_create, create_classes, create);
+    watch(&class_destroy, destroy_classes, destroy);
+    return no_errors;
+}
+
+PK_FN(PK_DEBUG_SESSION_watch_items, (tag_array_t create_items, item_cb_t create, tag_array_t destroy_items, item_cb_t destroy),
+      (create_items, create, destroy_items, destroy))
+{
+    watch(&item_create, create_items, create);
+    watch(&item_destroy, destroy_items, destroy);
+    return no_errors;
+}
+
+/* Each call replaces the functions watched and the callbacks. */
+PK_FN(PK_DEBUG_SESSION_watch_fns, (int n, char **fns, void *entry_ctx, void *exit_ctx, fn_cb_t entry, fn_cb_t exit),
+      (n, fns, entry_ctx, exit_ctx, entry, exit))
+{
+    for (int i = 0; i < n_watched_fns; i++)
+        free(watched_fns[i]);
+    watched_fns = realloc(watched_fns, (size_t)(n ? n : 1) * sizeof(char *));
+    for (int i = 0; i < n; i++)
+        watched_fns[i] = copy_string(fns[i]);
+    n_watched_fns = n;
+    entry_context = entry_ctx;
+    exit_context = exit_ctx;
+    entry_fn = entry;
+    exit_fn = exit;
+    return no_errors;
+}
+
+/* The stand-in's structures hold no faults to find. */
+PK_FN(PK_DEBUG_SESSION_check, (const void *options, int *n_faults, void **faults), (options, n_faults, faults))
+{
+    (void)options;
+    *n_faults = 0;
+    *faults = NULL;
+    return no_errors;
 }
