@@ -42,14 +42,20 @@ static record_t *record_of(records_t *records, tag_t tag)
     return r;
 }
 
-/* Hands out what was made in a loop, of one class. */
-static code_t give_made(tag_t loop, int cls, int *n, tag_t **out)
+/* What was made in a loop, of one class, in a list of its own. */
+static tag_list_t made_in(tag_t loop, int cls)
 {
     const tag_list_t *made = &record_of(&loops, loop)->made;
     tag_list_t found = { 0 };
     for (int i = 0; i < made->n; i++)
         if (entity_of(made->tags[i]) && entity_of(made->tags[i])->cls == cls)
             list_add(&found, made->tags[i]);
+    return found;
+}
+
+static code_t give_made(tag_t loop, int cls, int *n, tag_t **out)
+{
+    tag_list_t found = made_in(loop, cls);
     code_t error = give_tags(found.tags, found.n, n, out);
     free(found.tags);
     return error;
@@ -193,12 +199,10 @@ PK_FN(PK_LOOP_ask_fins, (tag_t loop, int *n, tag_t **fins), (loop, n, fins))
 
 PK_FN(PK_LOOP_ask_first_fin, (tag_t loop, tag_t *first_fin), (loop, first_fin))
 {
-    int n;
-    tag_t *fins;
-    code_t error = give_made(loop, class_fin, &n, &fins);
-    *first_fin = n ? fins[0] : 0;
-    pk_free(fins);
-    return error;
+    tag_list_t fins = made_in(loop, class_fin);
+    *first_fin = fins.n ? fins.tags[0] : 0;
+    free(fins.tags);
+    return no_errors;
 }
 
 PK_FN(PK_LOOP_ask_face, (tag_t loop, tag_t *face), (loop, face))
@@ -224,23 +228,24 @@ PK_FN(PK_LOOP_ask_next_in_face, (tag_t loop, tag_t *next), (loop, next))
     return no_errors;
 }
 
-PK_FN(PK_LOOP_is_isolated, (tag_t loop, logical_t *is_isolated), (loop, is_isolated))
+static int is_isolated(tag_t loop)
 {
-    int n;
-    tag_t *edges;
-    code_t error = give_made(loop, class_edge, &n, &edges);
-    pk_free(edges);
-    *is_isolated = n == 0;
-    return error;
+    tag_list_t edges = made_in(loop, class_edge);
+    free(edges.tags);
+    return edges.n == 0;
+}
+
+PK_FN(PK_LOOP_is_isolated, (tag_t loop, logical_t *isolated), (loop, isolated))
+{
+    *isolated = is_isolated(loop);
+    return no_errors;
 }
 
 /* A loop with no edge is a vertex loop; otherwise the first loop of its face is its outer loop. */
 PK_FN(PK_LOOP_ask_type, (tag_t loop, int *loop_type), (loop, loop_type))
 {
-    logical_t isolated;
     tag_t face = record_of(&loops, loop)->face;
-    PK_LOOP_is_isolated_body(loop, &isolated);
-    if (isolated)
+    if (is_isolated(loop))
         *loop_type = type_vertex;
     else
         *loop_type = !face || list_find(&record_of(&faces, face)->loops, loop) <= 0 ? type_outer : type_inner;
