@@ -30,15 +30,6 @@ typedef struct {
     trim_data_t trim_data;
 } data_t;
 
-static tag_list_t live_geoms(tag_t body)
-{
-    tag_list_t *kept = geoms_of(body), live = { 0 };
-    for (int i = 0; i < kept->n; i++)
-        if (entity_of(kept->tags[i]))
-            list_add(&live, kept->tags[i]);
-    return live;
-}
-
 /* The bodies are the same when they hold as much geometry, with the same standard forms in the
    same order; otherwise one global difference gives the counts. */
 PK_FN(PK_DEBUG_BODY_compare, (tag_t master, tag_t similar, const void *options, compare_r_t *results),

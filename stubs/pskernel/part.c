@@ -31,16 +31,15 @@ tag_list_t *geoms_of(tag_t part)
     return &parts[n_parts++].geoms;
 }
 
-/* Hands out the live geometry of a part whose class passes the filter. */
-static code_t give_geoms(tag_t part, int (*filter)(int cls), int *n, tag_t **geoms)
+/* The geometry of a part whose class passes the filter and that was not deleted, in a list of
+   its own. */
+static tag_list_t filter_geoms(tag_t part, int (*filter)(int cls))
 {
     tag_list_t *kept = geoms_of(part), found = { 0 };
     for (int i = 0; i < kept->n; i++)
         if (entity_of(kept->tags[i]) && filter(entity_of(kept->tags[i])->cls))
             list_add(&found, kept->tags[i]);
-    code_t error = give_tags(found.tags, found.n, n, geoms);
-    free(found.tags);
-    return error;
+    return found;
 }
 
 static int any_class(int cls)
@@ -54,6 +53,19 @@ static int no_class(int cls)
 {
     (void)cls;
     return 0;
+}
+
+tag_list_t live_geoms(tag_t part)
+{
+    return filter_geoms(part, any_class);
+}
+
+static code_t give_geoms(tag_t part, int (*filter)(int cls), int *n, tag_t **geoms)
+{
+    tag_list_t found = filter_geoms(part, filter);
+    code_t error = give_tags(found.tags, found.n, n, geoms);
+    free(found.tags);
+    return error;
 }
 
 PK_FN(PK_PART_add_geoms, (tag_t part, int n, const tag_t *geoms), (part, n, geoms))
@@ -125,10 +137,7 @@ static void write_parts(FILE *f, int n, const tag_t *parts_out)
     tag_list_t written = { 0 };
     fprintf(f, "pskernel-stand-in %d %d %d\nparts %d\n", version_major, version_minor, version_build, n);
     for (int i = 0; i < n; i++) {
-        tag_list_t *kept = geoms_of(parts_out[i]), live = { 0 };
-        for (int j = 0; j < kept->n; j++)
-            if (entity_of(kept->tags[j]))
-                list_add(&live, kept->tags[j]);
+        tag_list_t live = live_geoms(parts_out[i]);
         fprintf(f, "part %d\n", live.n);
         for (int j = 0; j < live.n; j++) {
             entity_t *e = entity_of(live.tags[j]);

@@ -70,8 +70,10 @@ void list_add(tag_list_t *list, tag_t tag);
 int list_remove(tag_list_t *list, tag_t tag);
 int list_find(const tag_list_t *list, tag_t tag);
 
-/* The geometry held for a part (or body), made empty for a part the stand-in has not seen. */
+/* The geometry held for a part (or body), made empty for a part the stand-in has not seen; and
+   of it, what was not deleted, in a list of its own. */
 tag_list_t *geoms_of(tag_t part);
+tag_list_t live_geoms(tag_t part);
 
 /* What the model's state hangs on: marks see it change, watchers see entities come and go. */
 extern logical_t at_mark;
