@@ -20,14 +20,6 @@ typedef struct {
 typedef struct { double distance; range_end_t end; } range_1_r_t;
 typedef struct { double distance; range_end_t ends[2]; } range_2_r_t;
 
-static code_t check_geoms(int n, const tag_t *geoms)
-{
-    for (int i = 0; i < n; i++)
-        if (check_tag(geoms[i], class_any_geom))
-            return check_tag(geoms[i], class_any_geom);
-    return no_errors;
-}
-
 static tag_t copy_of(tag_t geom)
 {
     entity_t *e = entity_of(geom);

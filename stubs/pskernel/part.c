@@ -70,9 +70,9 @@ static code_t give_geoms(tag_t part, int (*filter)(int cls), int *n, tag_t **geo
 
 PK_FN(PK_PART_add_geoms, (tag_t part, int n, const tag_t *geoms), (part, n, geoms))
 {
-    for (int i = 0; i < n; i++)
-        if (check_tag(geoms[i], class_any_geom))
-            return check_tag(geoms[i], class_any_geom);
+    code_t error = check_geoms(n, geoms);
+    if (error)
+        return error;
     tag_list_t *kept = geoms_of(part);
     for (int i = 0; i < n; i++)
         if (list_find(kept, geoms[i]) < 0)

@@ -56,6 +56,15 @@ code_t check_tag(tag_t tag, int cls)
     return e->cls == cls ? no_errors : wrong_class;
 }
 
+/* The first error that check_tag finds among n geometry tags. */
+code_t check_geoms(int n, const tag_t *geoms)
+{
+    for (int i = 0; i < n; i++)
+        if (check_tag(geoms[i], class_any_geom))
+            return check_tag(geoms[i], class_any_geom);
+    return no_errors;
+}
+
 /* ---- lists ---- */
 
 void list_add(tag_list_t *list, tag_t tag)

@@ -48,6 +48,7 @@ void delete_entity(tag_t tag);
 entity_t *entity_of(tag_t tag);
 int is_surf_class(int cls);
 code_t check_tag(tag_t tag, int cls);
+code_t check_geoms(int n, const tag_t *geoms);
 
 /* MEMORY.block_t, and the size of the blocks that transmit_b fills. */
 typedef struct block_s {
