@@ -315,7 +315,7 @@ public class GEOM {
 	unsafe public static extern ERROR.code_t range_vector_many( GEOM_t geom, System.Int32 n_vectors, VECTOR_t* vectors, GEOM.range_vector_many_o_t* options, range_result_t* range_results, range_1_r_t* ranges );
 	[SuppressUnmanagedCodeSecurity]
     [DllImport("pskernel.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl, EntryPoint = "PK_GEOM_range_vector_many")]
-	unsafe public static extern ERROR.code_t range_vector_many( GEOM_t geom, System.Int32 n_vectors, VECTOR_t[] vectors, GEOM.range_vector_many_o_t* options, range_result_t[] range_results, range_1_r_t[] ranges );
+	unsafe public static extern ERROR.code_t range_vector_many( GEOM_t geom, System.Int32 n_vectors, VECTOR_t[] vectors, GEOM.range_vector_many_o_t* options, [Out] range_result_t[] range_results, [Out] range_1_r_t[] ranges );
 	/// <summary>
 	/// Each is_* flag decides whether the kernel reads the value that follows it; with the flag
 	/// false the value is ignored, so the zero defaults have no effect.
@@ -394,6 +394,6 @@ public class GEOM {
 	unsafe public static extern ERROR.code_t transform_2( System.Int32 n_geoms, GEOM_t* in_geoms, TRANSF_t transf, GEOM.transform_o_t* options, GEOM_t* out_geoms, LOGICAL_t* exact );
 	[SuppressUnmanagedCodeSecurity]
     [DllImport("pskernel.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl, EntryPoint = "PK_GEOM_transform_2")]
-	unsafe public static extern ERROR.code_t transform_2( System.Int32 n_geoms, GEOM_t[] in_geoms, TRANSF_t transf, GEOM.transform_o_t* options, GEOM_t[] out_geoms, LOGICAL_t[] exact );
+	unsafe public static extern ERROR.code_t transform_2( System.Int32 n_geoms, GEOM_t[] in_geoms, TRANSF_t transf, GEOM.transform_o_t* options, [Out] GEOM_t[] out_geoms, [Out] LOGICAL_t[] exact );
 }
 }

@@ -53,6 +53,28 @@ namespace PelvaNex.Parasolid.PK_.Unsafe.Tests
         }
 
         [Fact]
+        public void Geometry_ArrayOverloadsGiveTheirResultsBack()
+        {
+            PLANE_t plane = Plane(2);
+            GEOM.range_vector_many_o_t range_options = new GEOM.range_vector_many_o_t(true);
+            range_result_t[] results = new range_result_t[2];
+            range_1_r_t[] ranges = new range_1_r_t[2];
+            Ok(GEOM.range_vector_many(plane, 2, new[] { new VECTOR_t(1, 4, 5), new VECTOR_t(0, 0, 8) }, &range_options, results, ranges));
+            Assert.Equal(new[] { range_result_t.found_c, range_result_t.found_c }, results);
+            Assert.Equal(new[] { 3.0, 6.0 }, ranges.Select(r => r.distance));
+
+            GEOM.transform_o_t transform_options = new GEOM.transform_o_t(true);
+            GEOM_t[] transformed = new GEOM_t[1];
+            LOGICAL_t[] exact = new LOGICAL_t[1];
+            LOGICAL_t same;
+            Ok(GEOM.transform_2(1, new GEOM_t[] { plane }, TRANSF_t.@null, &transform_options, transformed, exact));
+            Assert.True(exact[0]);
+            Assert.NotEqual(plane.Value, transformed[0].Value);
+            Ok(GEOM.is_coincident(plane, transformed[0], &same));
+            Assert.True(same);
+        }
+
+        [Fact]
         public void Loops_HoldWhatTheEulerCallsMadeInThem()
         {
             LOOP_t loop = 800001, inner, next;
