@@ -62,8 +62,8 @@ namespace PelvaNex.Parasolid.PK_.Unsafe
         public override bool Equals(Object o)
         {
 
-            // Unboxing throws when o is null or not a LOGICAL_t.
-            return this==(LOGICAL_t)o;
+            // Null or any other type is unequal.
+            return o is LOGICAL_t && this==(LOGICAL_t)o;
 
         }
         public override int GetHashCode()
