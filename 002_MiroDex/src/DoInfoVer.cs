@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
@@ -69,11 +70,11 @@ namespace MiroDex
                     string num = attributes["Num"]?.Value;
                     string dngVersions = attributes["DngVersions"]?.Value;
                     string dngMaxVersions = attributes["DngMaxVersions"]?.Value;
-                    NetVersions = double.Parse(netVersions);
+                    NetVersions = double.Parse(netVersions, CultureInfo.InvariantCulture);
                     Dng = mesDng;
                     DngVersions = dngVersions;
                     DngMaxVersions = dngMaxVersions;
-                    if (mes != num && index != null && num != null)
+                    if (mes != null && index != null && num != null)
                     {
                         _Mes = mes;
                         _Index = int.Parse(index);

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Threading;
@@ -86,10 +87,9 @@ namespace MiroDex
         {
             var versioninfo = System.Diagnostics.FileVersionInfo.GetVersionInfo(Application.ExecutablePath);
             double tempVal = 0;
-            // Builds "major.minor" and parses it with the current culture. For 7.5 this gives 7.5,
-            // but where the decimal separator is a comma the parse fails and 0 is returned. Minor
-            // 10 parses as .10, so 8.10 is less than 8.5.
-            double.TryParse($"{versioninfo.FileMajorPart}.{versioninfo.FileMinorPart}", out tempVal);
+            // Builds "major.minor" and parses it whatever the culture, so 7.5 gives 7.5. Minor 10
+            // parses as .10, so 8.10 is less than 8.5.
+            double.TryParse($"{versioninfo.FileMajorPart}.{versioninfo.FileMinorPart}", NumberStyles.Float, CultureInfo.InvariantCulture, out tempVal);
             return tempVal;
         }
 

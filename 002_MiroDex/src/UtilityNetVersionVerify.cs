@@ -7,6 +7,7 @@ using Microsoft.Win32;
 using System.Windows.Forms;
 using System.Linq;
 using System.Data;
+using System.Globalization;
 
 namespace MiroDex
 {
@@ -435,42 +436,50 @@ namespace MiroDex
         {
             try
             {
-                // Returns the Version of the first key starting with "v" in enumeration order that
-                // has one, not necessarily the highest. A key without one falls back to its first
-                // subkey with an Install value, whose Version may be empty. Returns null when
-                // nothing matches or the lookup throws.
-                using (RegistryKey ndpKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "").OpenSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\"))
+                // Returns the highest Version of the keys starting with "v". A key without one
+                // offers instead its first subkey with an Install value, whose Version may be
+                // empty and then counts lowest. Returns null when nothing matches or the lookup
+                // throws.
+                List<string> found = new List<string>();
+                using (RegistryKey baseKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, ""))
+                using (RegistryKey ndpKey = baseKey.OpenSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\"))
                     foreach (string versionKeyName in ndpKey.GetSubKeyNames())
                     {
                         if (versionKeyName.StartsWith("v"))
                         {
-                            RegistryKey versionKey = ndpKey.OpenSubKey(versionKeyName);
-                            string version = (string)versionKey.GetValue("Version", "");
-                            string sp = versionKey.GetValue("SP", "").ToString();
-                            string install = versionKey.GetValue("Install", "").ToString();
-                            if (version != "")
+                            using (RegistryKey versionKey = ndpKey.OpenSubKey(versionKeyName))
                             {
-                                return version;
-                            }
-                            else
-                            {
+                                string version = (string)versionKey.GetValue("Version", "");
+                                string sp = versionKey.GetValue("SP", "").ToString();
+                                string install = versionKey.GetValue("Install", "").ToString();
+                                if (version != "")
                                 {
-                                    foreach (string subKeyName in versionKey.GetSubKeyNames())
+                                    found.Add(version);
+                                }
+                                else
+                                {
                                     {
-                                        RegistryKey subKey = versionKey.OpenSubKey(subKeyName);
-                                        version = (string)subKey.GetValue("Version", "");
-                                        if (version != "")
-                                            sp = subKey.GetValue("SP", "").ToString();
-                                        install = subKey.GetValue("Install", "").ToString();
-                                        if (install != "")
+                                        foreach (string subKeyName in versionKey.GetSubKeyNames())
                                         {
-                                            return version;
+                                            using (RegistryKey subKey = versionKey.OpenSubKey(subKeyName))
+                                            {
+                                                version = (string)subKey.GetValue("Version", "");
+                                                if (version != "")
+                                                    sp = subKey.GetValue("SP", "").ToString();
+                                                install = subKey.GetValue("Install", "").ToString();
+                                                if (install != "")
+                                                {
+                                                    found.Add(version);
+                                                    break;
+                                                }
+                                            }
                                         }
                                     }
                                 }
                             }
                         }
                     }
+                return found.OrderByDescending(item => Version.TryParse(item, out Version parsed) ? parsed : null).FirstOrDefault();
             }
             catch (Exception)
             {
@@ -496,7 +505,7 @@ namespace MiroDex
                 {
                     string vs = versions[1].Replace(".", "");
                     double v;
-                    if (double.TryParse(versions[0] + "." + vs, out v))
+                    if (double.TryParse(versions[0] + "." + vs, NumberStyles.Float, CultureInfo.InvariantCulture, out v))
                     {
                         return v;
                     }
@@ -540,18 +549,20 @@ namespace MiroDex
                 // Counter under HKCU. A missing or unparsable value stores 0 and returns false;
                 // the next calls store 1, then 2, also returning false. From the fourth call on it
                 // stays 3 and returns true, so the dialog appears three times.
-                RegistryKey key = Registry.CurrentUser.CreateSubKey(_regPath);
-                string value = key.GetValue(_encryptVersion) + "";
-                int count = 0;
-                if (int.TryParse(value, out count) && count < 3)
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(_regPath))
                 {
-                    count += 1;
+                    string value = key.GetValue(_encryptVersion) + "";
+                    int count = 0;
+                    if (int.TryParse(value, out count) && count < 3)
+                    {
+                        count += 1;
+                    }
+                    // Stored values below 0 or above 3 restart the sequence at 0.
+                    if (count < 0 || count > 3) count = 0;
+                    key.SetValue(_encryptVersion, count);
+                    if (count == 3) return true;
+                    else return false;
                 }
-                // Stored values below 0 or above 3 restart the sequence at 0.
-                if (count < 0 || count > 3) count = 0;
-                key.SetValue(_encryptVersion, count);
-                if (count == 3) return true;
-                else return false;
             }
             catch (Exception)
             {
@@ -677,39 +688,47 @@ namespace MiroDex
 
                 string _GetVer()
                 {
-                    using (RegistryKey ndpKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "").OpenSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\"))
+                    // The highest Version, as NetVersionFromRegistry finds it.
+                    List<string> found = new List<string>();
+                    using (RegistryKey baseKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, ""))
+                    using (RegistryKey ndpKey = baseKey.OpenSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\"))
                         foreach (string versionKeyName in ndpKey.GetSubKeyNames())
                         {
                             if (versionKeyName.StartsWith("v"))
                             {
-                                RegistryKey versionKey = ndpKey.OpenSubKey(versionKeyName);
-                                string version = (string)versionKey.GetValue("Version", "");
-                                string sp = versionKey.GetValue("SP", "").ToString();
-                                string install = versionKey.GetValue("Install", "").ToString();
-                                if (version != "")
+                                using (RegistryKey versionKey = ndpKey.OpenSubKey(versionKeyName))
                                 {
-                                    return version;
-                                }
-                                else
-                                {
+                                    string version = (string)versionKey.GetValue("Version", "");
+                                    string sp = versionKey.GetValue("SP", "").ToString();
+                                    string install = versionKey.GetValue("Install", "").ToString();
+                                    if (version != "")
                                     {
-                                        foreach (string subKeyName in versionKey.GetSubKeyNames())
+                                        found.Add(version);
+                                    }
+                                    else
+                                    {
                                         {
-                                            RegistryKey subKey = versionKey.OpenSubKey(subKeyName);
-                                            version = (string)subKey.GetValue("Version", "");
-                                            if (version != "")
-                                                sp = subKey.GetValue("SP", "").ToString();
-                                            install = subKey.GetValue("Install", "").ToString();
-                                            if (install != "")
+                                            foreach (string subKeyName in versionKey.GetSubKeyNames())
                                             {
-                                                return version;
+                                                using (RegistryKey subKey = versionKey.OpenSubKey(subKeyName))
+                                                {
+                                                    version = (string)subKey.GetValue("Version", "");
+                                                    if (version != "")
+                                                        sp = subKey.GetValue("SP", "").ToString();
+                                                    install = subKey.GetValue("Install", "").ToString();
+                                                    if (install != "")
+                                                    {
+                                                        found.Add(version);
+                                                        break;
+                                                    }
+                                                }
                                             }
                                         }
                                     }
                                 }
                             }
                         }
-                    return null;
+                    return found.OrderByDescending(item => Version.TryParse(item, out Version parsed) ? parsed : null).FirstOrDefault();
                 }
             }
         }
@@ -724,7 +743,7 @@ namespace MiroDex
                     // Keeps only major and minor, e.g. "4.8.04084" gives 4.8. A null or one-part
                     // version throws here, shows the exception text and returns -1.
                     string[] vers = version.Split('.');
-                    return double.Parse(vers[0] + "." + vers[1]);
+                    return double.Parse(vers[0] + "." + vers[1], CultureInfo.InvariantCulture);
                 }
                 catch (Exception ex)
                 {
