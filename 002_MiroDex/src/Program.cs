@@ -12,37 +12,51 @@ namespace MiroDex
 {
     public class Program
     {
-        public static bool Startup_external() {
-            string str = Environment.CurrentDirectory;            try
-            {                string binPath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "DLL");
+        public static bool Startup_external()
+        {
+            string currentDirectory = Environment.CurrentDirectory;
+            try
+            {
+                string binPath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "DLL");
                 // The current directory is switched to the DLL folder so the startup library can
                 // resolve its relative files. The finally block restores the saved directory, but
                 // only if it still exists.
-                Environment.CurrentDirectory = binPath;                Assembly asm = Assembly.LoadFile(Path.Combine(binPath, "StartupUG.dll"));
+                Environment.CurrentDirectory = binPath;
+                Assembly asm = Assembly.LoadFile(Path.Combine(binPath, "StartupUG.dll"));
                 // Runs the module initializer of StartupUG.dll before any of its types are used.
                 RuntimeHelpers.RunModuleConstructor(asm.ManifestModule.ModuleHandle);
-                AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(CurrentDomain_UnhandledException);                MethodInfo startupPP = asm.GetType("StartupUG.Program").GetMethod("StartupPP");
-                    // The bool result is discarded, so this method returns true whenever the
-                    // invoke does not throw.
-                    _ = (bool)startupPP.Invoke(null, new object[] { AppInfo.Str_AppVersion });
+                AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(CurrentDomain_UnhandledException);
+                MethodInfo startupPP = asm.GetType("StartupUG.Program").GetMethod("StartupPP");
+                // The bool result is discarded, so this method returns true whenever the
+                // invoke does not throw.
+                _ = (bool)startupPP.Invoke(null, new object[] { AppInfo.Str_AppVersion });
                 return true;
             }
             catch (Exception ex)
-            {                MessageBox.Show(ex.ToString());
+            {
+                MessageBox.Show(ex.ToString());
                 return false;
             }
             finally
-            {                if (Directory.Exists(str))
+            {
+                if (Directory.Exists(currentDirectory))
                 {
-                    Environment.CurrentDirectory = str;                }
+                    Environment.CurrentDirectory = currentDirectory;
+                }
             }
-        }        private static Assembly CurrentDomain_AssemblyResolve(object sender, ResolveEventArgs args)
-        {            return Assembly.LoadFile(AppDomain.CurrentDomain.BaseDirectory + "Test\\" + new AssemblyName(args.Name).Name + ".dll"); 
-        }        private static Assembly CurrentDomain_ReflectionOnlyAssemblyResolve(object sender, ResolveEventArgs args)
-        {            return Assembly.LoadFile(AppDomain.CurrentDomain.BaseDirectory + "Test\\" + new AssemblyName(args.Name).Name + ".dll"); 
+        }
+        private static Assembly CurrentDomain_AssemblyResolve(object sender, ResolveEventArgs args)
+        {
+            return Assembly.LoadFile(AppDomain.CurrentDomain.BaseDirectory + "Test\\" + new AssemblyName(args.Name).Name + ".dll");
+        }
+        private static Assembly CurrentDomain_ReflectionOnlyAssemblyResolve(object sender, ResolveEventArgs args)
+        {
+            return Assembly.LoadFile(AppDomain.CurrentDomain.BaseDirectory + "Test\\" + new AssemblyName(args.Name).Name + ".dll");
         }
         private static void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e)
-        {            MessageBox.Show("Error" + e.ExceptionObject?.ToString() +" ,Terimin " + e.IsTerminating.ToString() + " ");        }
+        {
+            MessageBox.Show("Error" + e.ExceptionObject?.ToString() +" ,Terimin " + e.IsTerminating.ToString() + " ");
+        }
         private static bool isPrivaLioFolder()
         {
             try
@@ -71,7 +85,7 @@ namespace MiroDex
                 // ignoring case and surrounding spaces. For example, with C:\PrivaLio\x\bin\ as
                 // the base, the trailing separator makes dir "bin", so the check falls on
                 // "PrivaLio".
-                if (!String.IsNullOrEmpty(parentparentDir.Name) && (parentparentDir.Name + string.Empty).Trim().Equals("PrivaLio",StringComparison.OrdinalIgnoreCase))
+                if (!String.IsNullOrEmpty(parentparentDir.Name) && parentparentDir.Name.Trim().Equals("PrivaLio",StringComparison.OrdinalIgnoreCase))
                 {
                     return true;
                 }
@@ -85,7 +99,7 @@ namespace MiroDex
         }
         private static double UGVersion()
         {
-            var versioninfo = System.Diagnostics.FileVersionInfo.GetVersionInfo(Application.ExecutablePath);
+            var versioninfo = FileVersionInfo.GetVersionInfo(Application.ExecutablePath);
             double tempVal = 0;
             // Builds "major.minor" and parses it whatever the culture, so 7.5 gives 7.5. Minor 10
             // parses as .10, so 8.10 is less than 8.5.
@@ -95,12 +109,8 @@ namespace MiroDex
 
         public static int Startup()
         {
-            Stopwatch sw = new Stopwatch();
-            sw.Start();
             try
             {
-
-                AppDomainSetup info = AppDomain.CurrentDomain.SetupInformation;
                 string dirName = "DLL";
 
                 AppDomain.CurrentDomain.SetData("PRIVATE_BINPATH", dirName);
