@@ -98,7 +98,7 @@ namespace MiroDex
                 XmlDocument doc = new XmlDocument();
                 doc.XmlResolver = null;
                 doc.Load(_xmlPath);
-                (doc.SelectSingleNode("config//Info")?.Attributes)["Index"].Value = (_Index + 1).ToString() + string.Empty;
+                (doc.SelectSingleNode("config//Info")?.Attributes)["Index"].Value = (_Index + 1).ToString();
                 doc.Save(_xmlPath);
             }
             catch (Exception)
@@ -114,7 +114,7 @@ namespace MiroDex
                 // and Num 3 shows it on three runs.
                 if (IsReadSucceed && _Mes != null && _Index < _Num)
                 {
-                    MessageBox.Show(_Mes + string.Empty);
+                    MessageBox.Show(_Mes);
                     Write();
                 }
             }

@@ -69,30 +69,28 @@ namespace MiroDex
                 string version;
                 double netVersions = NetVersionVerify(out version);
                 // Default threshold. A nonzero NetVersions read from the XML replaces it.
-                double netMixVersions = 4.8;
+                double netMaxVersions = 4.8;
                 DoInfoVer doInfoVer = DoInfoVer.GetDoInfoVer();
                 if (doInfoVer.IsReadSucceed && doInfoVer.NetVersions != 0)
                 {
-                    netMixVersions = doInfoVer.NetVersions;
+                    netMaxVersions = doInfoVer.NetVersions;
                 }
                 // Setup shows the dialog every time, without the registry counter. It also skips
                 // the stored message and the file checks.
                 if (module == EnumModule.Setup)
                 {
-                    if (netVersions > netMixVersions)
+                    if (netVersions > netMaxVersions)
                     {
-                        var mess = new FormNetVersionVerify(version);
-                        mess.ShowDialog();
+                        new FormNetVersionVerify(version).ShowDialog();
                     }
                     return true;
                 }
-                if (netVersions > netMixVersions)
+                if (netVersions > netMaxVersions)
                 {
                     // The counter limits the dialog to the first three qualifying starts.
                     if (!RegEncryptVersionVerify())
                     {
-                        var mess = new FormNetVersionVerify(version);
-                        mess.ShowDialog();
+                        new FormNetVersionVerify(version).ShowDialog();
                     }
                 }
                 // Runs after the .NET check and before the file checks, whatever either one finds.
@@ -136,7 +134,7 @@ namespace MiroDex
                 // The form is modeless and the return value is ignored, so this never blocks
                 // loading.
                 VersionMessageError();
-                Version ugVersion = UGVersion1();
+                Version ugVersion = UGFileVersion();
                 Version oldVersionBoundary = new Version(9, 0, 0, 0);
                 if (ugVersion >= oldVersionBoundary)
                 {
@@ -176,9 +174,7 @@ namespace MiroDex
                 if (haveFile)
                 {
                     bool haveFile2 = isHaveFile_EnvironmentVariablePath(out List<string> listDir);
-                    bool haveFile3 = true;
-
-                    if (!haveFile2 || !haveFile3)
+                    if (!haveFile2)
                     {
                         string strvalue = string.Join("\n", listDir.ToArray());
                         // Lists the lower-cased full path of every conflicting copy, one per line.
@@ -203,7 +199,7 @@ namespace MiroDex
                 // Uses only the machine PATH, upper-cased, with any trailing backslash removed. It
                 // keeps entries ending in \PRIVALIO, e.g. "c:\tools\privalio\" becomes
                 // "C:\TOOLS\PRIVALIO".
-                var result = (Environment.GetEnvironmentVariable("Path", EnvironmentVariableTarget.Machine) + "").ToUpper().Split(';').ToList().Where(item => !string.IsNullOrEmpty(item)).Select(temp => temp.EndsWith("\\") ? temp.Substring(0, temp.Length - 1) : temp).ToList().Where(item => !string.IsNullOrEmpty(item) && item.ToUpper().EndsWith("\\privalio".ToUpper())).ToList().ToArray();
+                var result = (Environment.GetEnvironmentVariable("Path", EnvironmentVariableTarget.Machine) + "").ToUpper().Split(';').Where(item => !string.IsNullOrEmpty(item)).Select(temp => temp.EndsWith("\\") ? temp.Substring(0, temp.Length - 1) : temp).Where(item => !string.IsNullOrEmpty(item) && item.ToUpper().EndsWith("\\privalio".ToUpper())).ToArray();
 
                 string pathFile32;
                 string pathFile64;
@@ -220,8 +216,8 @@ namespace MiroDex
                             // only.
                             if (File.Exists(pathFile32) && File.Exists(pathFile64))
                             {
-                                var versionVersion = FileVersionInfo.GetVersionInfo(pathFile32);
-                                string version = versionVersion.FileVersion.Replace(',', '.');
+                                var versionInfo = FileVersionInfo.GetVersionInfo(pathFile32);
+                                string version = versionInfo.FileVersion.Replace(',', '.');
                                 string theVersion = "3.9.1.0";
                                 var doInfoVer = DoInfoVer.GetDoInfoVer();
                                 if (doInfoVer.IsReadSucceed && !string.IsNullOrEmpty(doInfoVer.DngVersions))
@@ -247,7 +243,7 @@ namespace MiroDex
                                     {
                                         messError = doInfoVer.Dng;
                                     }
-                                    MessageBox.Show(messError + "");
+                                    MessageBox.Show(messError);
                                     // Records that a message was already shown. Later PATH entries
                                     // are still tried and can still return true.
                                     haveFile = true;
@@ -255,7 +251,7 @@ namespace MiroDex
                             }
                             else
                             {
-                                MessageBox.Show("燕秀提示：程序文件缺失392，请用安装包重新安装。" + "");
+                                MessageBox.Show("燕秀提示：程序文件缺失392，请用安装包重新安装。");
                                 haveFile = true;
                             }
                         }
@@ -263,7 +259,7 @@ namespace MiroDex
                 }
                 // The 393 message appears only when no matching directory held files to inspect.
                 if (!haveFile)
-                    MessageBox.Show("燕秀提示：程序文件缺失393，请用安装包重新安装。" + "");
+                    MessageBox.Show("燕秀提示：程序文件缺失393，请用安装包重新安装。");
                 return false;
             }
             catch (Exception)
@@ -412,10 +408,10 @@ namespace MiroDex
             string UP_Software = "UP_Software";
             if (path != null)
             {
-                string p_Vendor_dir = path.Trim();
+                string trimmedPath = path.Trim();
                 // The marker must occur after the first character of the trimmed path. The
                 // directory must also exist and contain Startup\UPinStartup.dll.
-                if (p_Vendor_dir.LastIndexOf(UP_Software, StringComparison.OrdinalIgnoreCase) > 0 && Directory.Exists(p_Vendor_dir) && File.Exists(new DirectoryInfo(p_Vendor_dir).FullName + "\\Startup\\UPinStartup.dll"))
+                if (trimmedPath.LastIndexOf(UP_Software, StringComparison.OrdinalIgnoreCase) > 0 && Directory.Exists(trimmedPath) && File.Exists(new DirectoryInfo(trimmedPath).FullName + "\\Startup\\UPinStartup.dll"))
                 {
                     //是UP 外挂模式
                     return true;
@@ -592,9 +588,7 @@ namespace MiroDex
                 {
                     if (!html.StartsWith("http", StringComparison.OrdinalIgnoreCase) && !html.StartsWith("file", StringComparison.OrdinalIgnoreCase))
                     {
-                        string dd = html.Replace("\\", "/");
-                        const string dds = "///";
-                        html = "file:" + dds + dd;
+                        html = "file:///" + html.Replace("\\", "/");
                     }
                     html = Uri.EscapeUriString(html);
                     var key = Registry.ClassesRoot.CreateSubKey("http\\shell\\open\\command");
@@ -643,12 +637,12 @@ namespace MiroDex
             return false;
         }
 
-        private static Version UGVersion1()
+        private static Version UGFileVersion()
         {
             // File version of the running process's executable, with commas turned into dots.
             string appPath = Application.ExecutablePath;
-            var versionVersion = FileVersionInfo.GetVersionInfo(appPath);
-            return new Version(versionVersion.FileVersion.Replace(',', '.'));
+            var versionInfo = FileVersionInfo.GetVersionInfo(appPath);
+            return new Version(versionInfo.FileVersion.Replace(',', '.'));
         }
         /// <summary>
         /// 验证未替换报警文件
@@ -657,11 +651,11 @@ namespace MiroDex
         {
             try
             {
-                Version ugVersion = UGVersion1();
+                Version ugVersion = UGFileVersion();
                 Version oldVersionBoundary = new Version(8, 0, 0, 0);
                 // Shows the warning modelessly when the host is 8.0 or later and .NET parses below
                 // 4.7. A -1 from a failed read also counts as below.
-                if (ugVersion >= oldVersionBoundary && NetVersionFromRegistry2 < 4.7)
+                if (ugVersion >= oldVersionBoundary && NetMajorMinorFromRegistry < 4.7)
                 {
                     VersionMessageErrorForm form = new VersionMessageErrorForm();
                     form.StartPosition = FormStartPosition.CenterScreen;
@@ -674,17 +668,17 @@ namespace MiroDex
             return false;
         }
 
-        private static string NetVersionFromRegistry1
+        private static string CachedNetVersionFromRegistry
         {
             get
             {
                 // Cached in a static field for the whole process; ClearDoInfoVer does not reset
                 // it.
-                if (_NetVersionFromRegistry == null)
+                if (_cachedNetVersionFromRegistry == null)
                 {
-                    _NetVersionFromRegistry = _GetVer();
+                    _cachedNetVersionFromRegistry = _GetVer();
                 }
-                return _NetVersionFromRegistry;
+                return _cachedNetVersionFromRegistry;
 
                 string _GetVer()
                 {
@@ -733,11 +727,11 @@ namespace MiroDex
             }
         }
 
-        private static double NetVersionFromRegistry2
+        private static double NetMajorMinorFromRegistry
         {
             get
             {
-                string version = NetVersionFromRegistry1;
+                string version = CachedNetVersionFromRegistry;
                 try
                 {
                     // Keeps only major and minor, e.g. "4.8.04084" gives 4.8. A null or one-part
@@ -754,7 +748,7 @@ namespace MiroDex
         }
 
         private static EnumModule _module;
-        private static string _NetVersionFromRegistry = null;
+        private static string _cachedNetVersionFromRegistry = null;
         #endregion 通用验证方法
     }
 }
