@@ -162,60 +162,54 @@ namespace PelvaNex.Parasolid.PK_.Unsafe
             /// </summary>
             public static implicit operator ATTDEF.callback_fns_t(ATTDEF.callback_fns_v arg)
             {
-                ATTDEF.callback_fns_t callback_fns_t = default(ATTDEF.callback_fns_t);
+                ATTDEF.callback_fns_t result = default(ATTDEF.callback_fns_t);
                 if (arg.split_fn == IntPtr.Zero)
                 {
-                    callback_fns_t.split_fn = null;
+                    result.split_fn = null;
                 }
                 else
                 {
-                    callback_fns_t.split_fn = null;
-                    callback_fns_t.split_fn = (ATTDEF.split_callback_f_t)Marshal.GetDelegateForFunctionPointer(arg.split_fn, typeof(ATTDEF.split_callback_f_t));
+                    result.split_fn = (ATTDEF.split_callback_f_t)Marshal.GetDelegateForFunctionPointer(arg.split_fn, typeof(ATTDEF.split_callback_f_t));
                 }
                 if (arg.merge_fn == IntPtr.Zero)
                 {
-                    callback_fns_t.merge_fn = null;
+                    result.merge_fn = null;
                 }
                 else
                 {
-                    callback_fns_t.merge_fn = null;
-                    callback_fns_t.merge_fn = (ATTDEF.merge_callback_f_t)Marshal.GetDelegateForFunctionPointer(arg.merge_fn, typeof(ATTDEF.merge_callback_f_t));
+                    result.merge_fn = (ATTDEF.merge_callback_f_t)Marshal.GetDelegateForFunctionPointer(arg.merge_fn, typeof(ATTDEF.merge_callback_f_t));
                 }
                 if (arg.delete_fn == IntPtr.Zero)
                 {
-                    callback_fns_t.delete_fn = null;
+                    result.delete_fn = null;
                 }
                 else
                 {
-                    callback_fns_t.delete_fn = null;
-                    callback_fns_t.delete_fn = (ATTDEF.delete_callback_f_t)Marshal.GetDelegateForFunctionPointer(arg.delete_fn, typeof(ATTDEF.delete_callback_f_t));
+                    result.delete_fn = (ATTDEF.delete_callback_f_t)Marshal.GetDelegateForFunctionPointer(arg.delete_fn, typeof(ATTDEF.delete_callback_f_t));
                 }
                 if (arg.copy_fn == IntPtr.Zero)
                 {
-                    callback_fns_t.copy_fn = null;
+                    result.copy_fn = null;
                 }
                 else
                 {
-                    callback_fns_t.copy_fn = null;
-                    callback_fns_t.copy_fn = (ATTDEF.copy_callback_f_t)Marshal.GetDelegateForFunctionPointer(arg.copy_fn, typeof(ATTDEF.copy_callback_f_t));
+                    result.copy_fn = (ATTDEF.copy_callback_f_t)Marshal.GetDelegateForFunctionPointer(arg.copy_fn, typeof(ATTDEF.copy_callback_f_t));
                 }
                 if (arg.transmit_fn == IntPtr.Zero)
                 {
-                    callback_fns_t.transmit_fn = null;
+                    result.transmit_fn = null;
                 }
                 else
                 {
-                    callback_fns_t.transmit_fn = null;
-                    callback_fns_t.transmit_fn = (ATTDEF.transmit_callback_f_t)Marshal.GetDelegateForFunctionPointer(arg.transmit_fn, typeof(ATTDEF.transmit_callback_f_t));
+                    result.transmit_fn = (ATTDEF.transmit_callback_f_t)Marshal.GetDelegateForFunctionPointer(arg.transmit_fn, typeof(ATTDEF.transmit_callback_f_t));
                 }
                 if (arg.receive_fn == IntPtr.Zero)
                 {
-                    callback_fns_t.receive_fn = null;
-                    return callback_fns_t;
+                    result.receive_fn = null;
+                    return result;
                 }
-                callback_fns_t.receive_fn = null;
-                callback_fns_t.receive_fn = (ATTDEF.receive_callback_f_t)Marshal.GetDelegateForFunctionPointer(arg.receive_fn, typeof(ATTDEF.receive_callback_f_t));
-                return callback_fns_t;
+                result.receive_fn = (ATTDEF.receive_callback_f_t)Marshal.GetDelegateForFunctionPointer(arg.receive_fn, typeof(ATTDEF.receive_callback_f_t));
+                return result;
             }
         }
         /// <summary>

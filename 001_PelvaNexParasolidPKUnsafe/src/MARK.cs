@@ -89,7 +89,6 @@ namespace PelvaNex.Parasolid.PK_.Unsafe
 				}
 				else
 				{
-					result.open_fn = null;
 					result.open_fn = (open_f_t)Marshal.GetDelegateForFunctionPointer(arg.open_fn, typeof(open_f_t));
 				}
 				if (arg.close_fn == IntPtr.Zero)
@@ -98,7 +97,6 @@ namespace PelvaNex.Parasolid.PK_.Unsafe
 				}
 				else
 				{
-					result.close_fn = null;
 					result.close_fn = (close_f_t)Marshal.GetDelegateForFunctionPointer(arg.close_fn, typeof(close_f_t));
 				}
 				if (arg.write_fn == IntPtr.Zero)
@@ -107,7 +105,6 @@ namespace PelvaNex.Parasolid.PK_.Unsafe
 				}
 				else
 				{
-					result.write_fn = null;
 					result.write_fn = (write_f_t)Marshal.GetDelegateForFunctionPointer(arg.write_fn, typeof(write_f_t));
 				}
 				if (arg.read_fn == IntPtr.Zero)
@@ -116,7 +113,6 @@ namespace PelvaNex.Parasolid.PK_.Unsafe
 				}
 				else
 				{
-					result.read_fn = null;
 					result.read_fn = (read_f_t)Marshal.GetDelegateForFunctionPointer(arg.read_fn, typeof(read_f_t));
 				}
 				if (arg.check_fn == IntPtr.Zero)
@@ -125,7 +121,6 @@ namespace PelvaNex.Parasolid.PK_.Unsafe
 				}
 				else
 				{
-					result.check_fn = null;
 					result.check_fn = (check_f_t)Marshal.GetDelegateForFunctionPointer(arg.check_fn, typeof(check_f_t));
 				}
 				if (arg.delete_fn == IntPtr.Zero)
@@ -134,7 +129,6 @@ namespace PelvaNex.Parasolid.PK_.Unsafe
 				}
 				else
 				{
-					result.delete_fn = null;
 					result.delete_fn = (delete_f_t)Marshal.GetDelegateForFunctionPointer(arg.delete_fn, typeof(delete_f_t));
 				}
 				return result;

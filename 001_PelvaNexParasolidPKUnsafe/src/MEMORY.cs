@@ -67,7 +67,6 @@ namespace PelvaNex.Parasolid.PK_.Unsafe
 				}
 				else
 				{
-					result.alloc_fn = null;
 					result.alloc_fn = (alloc_f_t)Marshal.GetDelegateForFunctionPointer(arg.alloc_fn, typeof(alloc_f_t));
 				}
 				if (arg.free_fn == IntPtr.Zero)
@@ -76,7 +75,6 @@ namespace PelvaNex.Parasolid.PK_.Unsafe
 				}
 				else
 				{
-					result.free_fn = null;
 					result.free_fn = (free_f_t)Marshal.GetDelegateForFunctionPointer(arg.free_fn, typeof(free_f_t));
 				}
 				return result;

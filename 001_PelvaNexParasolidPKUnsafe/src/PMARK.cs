@@ -531,7 +531,6 @@ namespace PelvaNex.Parasolid.PK_.Unsafe
                 }
                 else
                 {
-                    a.del_attrib_cb = null;
                     a.del_attrib_cb = (PMARK.goto_attrib_cb_f_t)Marshal.GetDelegateForFunctionPointer(
                     arg.del_attrib_cb, typeof(PMARK.goto_attrib_cb_f_t));
                 }
