@@ -10,7 +10,8 @@ namespace MiroDex.Tests
 {
     /// <summary>
     /// The start as the host runs it, under Mono: Mono has no fusion context, no machine
-    /// environment and no remote registry, so those steps end as gaps.md section 4 says.
+    /// environment and no remote registry, so the probing step shows a message, the install-file
+    /// checks end at message 393 and the .NET version reads as -1.
     /// </summary>
     public class StartupTests : IDisposable
     {
