@@ -432,42 +432,52 @@ namespace MiroDex
         {
             try
             {
-                // Returns the highest Version of the keys starting with "v". A key without one
-                // offers instead its first subkey with an Install value, whose Version may be
-                // empty and then counts lowest. Returns null when nothing matches or the lookup
-                // throws.
-                List<string> found = new List<string>();
-                using (RegistryKey baseKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, ""))
-                using (RegistryKey ndpKey = baseKey.OpenSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\"))
-                    foreach (string versionKeyName in ndpKey.GetSubKeyNames())
+                return HighestNetVersionFromRegistry();
+            }
+            catch (Exception)
+            {
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Returns the highest Version of the keys starting with "v". A key without one offers
+        /// instead its first subkey with an Install value, whose Version may be empty and then
+        /// counts lowest. Returns null when nothing matches; a failed lookup throws.
+        /// </summary>
+        private static string HighestNetVersionFromRegistry()
+        {
+            List<string> found = new List<string>();
+            using (RegistryKey baseKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, ""))
+            using (RegistryKey ndpKey = baseKey.OpenSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\"))
+                foreach (string versionKeyName in ndpKey.GetSubKeyNames())
+                {
+                    if (versionKeyName.StartsWith("v"))
                     {
-                        if (versionKeyName.StartsWith("v"))
+                        using (RegistryKey versionKey = ndpKey.OpenSubKey(versionKeyName))
                         {
-                            using (RegistryKey versionKey = ndpKey.OpenSubKey(versionKeyName))
+                            string version = (string)versionKey.GetValue("Version", "");
+                            string sp = versionKey.GetValue("SP", "").ToString();
+                            string install = versionKey.GetValue("Install", "").ToString();
+                            if (version != "")
                             {
-                                string version = (string)versionKey.GetValue("Version", "");
-                                string sp = versionKey.GetValue("SP", "").ToString();
-                                string install = versionKey.GetValue("Install", "").ToString();
-                                if (version != "")
+                                found.Add(version);
+                            }
+                            else
+                            {
                                 {
-                                    found.Add(version);
-                                }
-                                else
-                                {
+                                    foreach (string subKeyName in versionKey.GetSubKeyNames())
                                     {
-                                        foreach (string subKeyName in versionKey.GetSubKeyNames())
+                                        using (RegistryKey subKey = versionKey.OpenSubKey(subKeyName))
                                         {
-                                            using (RegistryKey subKey = versionKey.OpenSubKey(subKeyName))
+                                            version = (string)subKey.GetValue("Version", "");
+                                            if (version != "")
+                                                sp = subKey.GetValue("SP", "").ToString();
+                                            install = subKey.GetValue("Install", "").ToString();
+                                            if (install != "")
                                             {
-                                                version = (string)subKey.GetValue("Version", "");
-                                                if (version != "")
-                                                    sp = subKey.GetValue("SP", "").ToString();
-                                                install = subKey.GetValue("Install", "").ToString();
-                                                if (install != "")
-                                                {
-                                                    found.Add(version);
-                                                    break;
-                                                }
+                                                found.Add(version);
+                                                break;
                                             }
                                         }
                                     }
@@ -475,12 +485,8 @@ namespace MiroDex
                             }
                         }
                     }
-                return found.OrderByDescending(item => Version.TryParse(item, out Version parsed) ? parsed : null).FirstOrDefault();
-            }
-            catch (Exception)
-            {
-            }
-            return null;
+                }
+            return found.OrderByDescending(item => Version.TryParse(item, out Version parsed) ? parsed : null).FirstOrDefault();
         }
         /// <summary>
         /// .Net 版本验证
@@ -676,54 +682,9 @@ namespace MiroDex
                 // it.
                 if (_cachedNetVersionFromRegistry == null)
                 {
-                    _cachedNetVersionFromRegistry = _GetVer();
+                    _cachedNetVersionFromRegistry = HighestNetVersionFromRegistry();
                 }
                 return _cachedNetVersionFromRegistry;
-
-                string _GetVer()
-                {
-                    // The highest Version, as NetVersionFromRegistry finds it.
-                    List<string> found = new List<string>();
-                    using (RegistryKey baseKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, ""))
-                    using (RegistryKey ndpKey = baseKey.OpenSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\"))
-                        foreach (string versionKeyName in ndpKey.GetSubKeyNames())
-                        {
-                            if (versionKeyName.StartsWith("v"))
-                            {
-                                using (RegistryKey versionKey = ndpKey.OpenSubKey(versionKeyName))
-                                {
-                                    string version = (string)versionKey.GetValue("Version", "");
-                                    string sp = versionKey.GetValue("SP", "").ToString();
-                                    string install = versionKey.GetValue("Install", "").ToString();
-                                    if (version != "")
-                                    {
-                                        found.Add(version);
-                                    }
-                                    else
-                                    {
-                                        {
-                                            foreach (string subKeyName in versionKey.GetSubKeyNames())
-                                            {
-                                                using (RegistryKey subKey = versionKey.OpenSubKey(subKeyName))
-                                                {
-                                                    version = (string)subKey.GetValue("Version", "");
-                                                    if (version != "")
-                                                        sp = subKey.GetValue("SP", "").ToString();
-                                                    install = subKey.GetValue("Install", "").ToString();
-                                                    if (install != "")
-                                                    {
-                                                        found.Add(version);
-                                                        break;
-                                                    }
-                                                }
-                                            }
-                                        }
-                                    }
-                                }
-                            }
-                        }
-                    return found.OrderByDescending(item => Version.TryParse(item, out Version parsed) ? parsed : null).FirstOrDefault();
-                }
             }
         }
 
